@@ -20,10 +20,10 @@ namespace StopService
             ServiceController[] svcs = ServiceController.GetServices();
             foreach (ServiceController svc in svcs) {
                 if (svc.ServiceName.ToLowerInvariant() == svcName) {
-                    // Status other than Stopped, including StopPending, triggers Stop, then
-                    // WaitForStatus blocks with no timeout.
                     if (svc.Status != ServiceControllerStatus.Stopped) {
-                        svc.Stop();
+                        if (svc.Status != ServiceControllerStatus.StopPending) {
+                            svc.Stop();
+                        }
                         svc.WaitForStatus(ServiceControllerStatus.Stopped);
                     }
                     // Only the first matching service is handled.

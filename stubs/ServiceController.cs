@@ -21,7 +21,7 @@ namespace System.ServiceProcess
 
         public ServiceControllerStatus Status => Enum.Parse<ServiceControllerStatus>(File.ReadAllText(path).Trim());
 
-        public void Stop() => File.WriteAllText(path, "Stopped");
+        public void Stop() => File.WriteAllText(path, Status == ServiceControllerStatus.Running ? "Stopped" : throw new InvalidOperationException());
 
         public void WaitForStatus(ServiceControllerStatus status)
         {
